@@ -1,6 +1,6 @@
 /// <summary>
 /// Scales and places the on-screen buttons from a 1024x768 reference layout. X positions and widths
-/// scale by Screen.width/1024, and most y positions and heights scale by Screen.height/768.
+/// scale by Screen.width/1024, and y positions and heights scale by Screen.height/768.
 /// </summary>
 [System.Serializable]
 public class mobileControls : UnityEngine.MonoBehaviour{
@@ -83,7 +83,7 @@ public class mobileControls : UnityEngine.MonoBehaviour{
 		this.ratioYposBrake = ((UnityEngine.Screen.height * this.standardyPosBracke)/768);
 		this.ratioYPositionUpArrow = ((UnityEngine.Screen.height * this.standardUpArrowYPos)/768);
 		this.ratioXPositionUpArrow = ((UnityEngine.Screen.width * this.standardUpArrowXPos)/1024);
-		this.ratioYPosThrottle = ((UnityEngine.Screen.height * this.standardyPosThrottle)/1024);
+		this.ratioYPosThrottle = ((UnityEngine.Screen.height * this.standardyPosThrottle)/768);
 		
 		this.ratioUndoSize = ((UnityEngine.Screen.height * this.standardUndoSize)/768);
 		this.ratioXsize = ((UnityEngine.Screen.width * this.standardWidthSizeBrackeAndThrottle)/1024);
