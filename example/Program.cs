@@ -41,10 +41,14 @@ public class Program{
 		return loaded;
 	}
 	
+	public static UnityEngine.Rect Inset (string name){
+		return ((UnityEngine.GUITexture)UnityEngine.GameObject.Find(name).GetComponent(typeof(UnityEngine.GUITexture))).pixelInset;
+	}
+	
 	public static void  Main (string[] args){
 		mobileControls script = Program.Play(int.Parse(args[0]), int.Parse(args[1]), args[2] == "mobile");
 		foreach(string name in Program.buttons){
-			UnityEngine.Rect inset = ((UnityEngine.GUITexture)UnityEngine.GameObject.Find(name).GetComponent(typeof(UnityEngine.GUITexture))).pixelInset;
+			UnityEngine.Rect inset = Program.Inset(name);
 			System.Console.WriteLine(name + " x=" + inset.x + " y=" + inset.y + " width=" + inset.width + " height=" + inset.height);
 		}
 		UnityEngine.Object.EndFrame();

@@ -65,10 +65,6 @@ namespace UnityEngine{
 		public UnityEngine.Transform transform{
 			get{ return this.gameObject.transform; }
 		}
-		
-		public UnityEngine.Component GetComponent (System.Type type){
-			return this.gameObject.GetComponent(type);
-		}
 	}
 	
 	// Enumerating a Transform gives its children.

@@ -3,10 +3,6 @@
 
 public class MobileControlsTests{
 	
-	private static UnityEngine.Rect Inset (string name){
-		return ((UnityEngine.GUITexture)UnityEngine.GameObject.Find(name).GetComponent(typeof(UnityEngine.GUITexture))).pixelInset;
-	}
-	
 	[Xunit.Fact]
 	public void  StartScalesEachButtonFromTheReferenceLayout (){
 		Program.Play(800, 600, true);
@@ -20,7 +16,7 @@ public class MobileControlsTests{
 			new float[] { 10, 524, 74, 74 },
 		};
 		for(int i = 0; i < Program.buttons.Length; i++){
-			UnityEngine.Rect inset = MobileControlsTests.Inset(Program.buttons[i]);
+			UnityEngine.Rect inset = Program.Inset(Program.buttons[i]);
 			Xunit.Assert.Equal(expected[i], new float[] { inset.x, inset.y, inset.width, inset.height });
 		}
 	}
