@@ -256,10 +256,8 @@ public class mobileControls : UnityEngine.MonoBehaviour{
 		
 		// Touch positions are in screen pixels, the space HitTest takes.
 		foreach(UnityEngine.Touch ua in UnityEngine.Input.touches){
-			// Stationary also matches, so a finger resting on a button matches on every frame it
-			// is held, not just the first.
+			// Only the frame a touch begins matches, so a finger resting on a button acts once.
 			if((ua.phase == UnityEngine.TouchPhase.Began
-			|| ua.phase == UnityEngine.TouchPhase.Stationary
 			)){
 				if(((UnityEngine.GUIElement)((UnityEngine.GUITexture)(UnityEngine.GUITexture)this.undo.GetComponent(typeof(UnityEngine.GUITexture)))).HitTest(((UnityEngine.Vector3)ua.position)))
 				{

@@ -41,11 +41,11 @@ public class MobileControlsTests{
 	}
 	
 	[Xunit.Fact]
-	public void  OnlyATouchThatBeginsOrRestsOnUndoLoads (){
+	public void  OnlyATouchThatBeginsOnUndoLoads (){
 		mobileControls script = Program.Play(800, 600, true);
 		Xunit.Assert.Empty(Program.Frame(script, 720, 540, UnityEngine.TouchPhase.Moved));
 		Xunit.Assert.Empty(Program.Frame(script, 720, 540, UnityEngine.TouchPhase.Ended));
-		Xunit.Assert.Equal(new int[] { 1 }, Program.Frame(script, 720, 540, UnityEngine.TouchPhase.Stationary));
 		Xunit.Assert.Equal(new int[] { 1 }, Program.Frame(script, 720, 540, UnityEngine.TouchPhase.Began));
+		Xunit.Assert.Empty(Program.Frame(script, 720, 540, UnityEngine.TouchPhase.Stationary));
 	}
 }
