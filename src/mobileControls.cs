@@ -257,8 +257,7 @@ public class mobileControls : UnityEngine.MonoBehaviour{
 		// Touch positions are in screen pixels, the space HitTest takes.
 		foreach(UnityEngine.Touch ua in UnityEngine.Input.touches){
 			// Only the frame a touch begins matches, so a finger resting on a button acts once.
-			if((ua.phase == UnityEngine.TouchPhase.Began
-			)){
+			if(ua.phase == UnityEngine.TouchPhase.Began){
 				if(((UnityEngine.GUIElement)((UnityEngine.GUITexture)(UnityEngine.GUITexture)this.undo.GetComponent(typeof(UnityEngine.GUITexture)))).HitTest(((UnityEngine.Vector3)ua.position)))
 				{
 					
