@@ -56,9 +56,9 @@ public class mobileControls : UnityEngine.MonoBehaviour{
 		// lookup throws. When forMobile is false, the controls and their children are destroyed.
 		if(!(((Motorcycle_ControllerJS)(object)UnityEngine.GameObject.Find("Motorcycle").GetComponent(typeof(Motorcycle_ControllerJS)))).forMobile){
 			
-			System.Collections.IEnumerator children = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(this.transform);while (children.MoveNext()) {object current = (object)children.Current;if(!(current is UnityEngine.Transform))current = (object)Boo.Lang.Runtime.RuntimeServices.Coerce(current, typeof(UnityEngine.Transform));UnityEngine.Transform child = (UnityEngine.Transform)current;
+			foreach(UnityEngine.Transform child in this.transform){
 				UnityEngine.Object.Destroy(child.gameObject);
-			UnityScript.Lang.UnityRuntimeServices.Update(children, (object)child);}
+			}
 			UnityEngine.Object.Destroy(this.gameObject);
 			
 		}
