@@ -54,7 +54,7 @@ public class mobileControls : UnityEngine.MonoBehaviour{
 	public virtual void  Start (){
 		// This needs an object named "Motorcycle" carrying Motorcycle_ControllerJS, otherwise this
 		// lookup throws. When forMobile is false, the controls and their children are destroyed.
-		if(!(((Motorcycle_ControllerJS)(object)UnityEngine.GameObject.Find("Motorcycle").GetComponent(typeof(Motorcycle_ControllerJS)))).forMobile){
+		if(!((Motorcycle_ControllerJS)UnityEngine.GameObject.Find("Motorcycle").GetComponent(typeof(Motorcycle_ControllerJS))).forMobile){
 			
 			foreach(UnityEngine.Transform child in this.transform){
 				UnityEngine.Object.Destroy(child.gameObject);
@@ -255,17 +255,17 @@ public class mobileControls : UnityEngine.MonoBehaviour{
 	public virtual void  Update (){
 		
 		// Touch positions are in screen pixels, the space HitTest takes.
-		foreach(UnityEngine.Touch ua in UnityEngine.Input.touches){
+		foreach(UnityEngine.Touch touch in UnityEngine.Input.touches){
 			// Only the frame a touch begins matches, so a finger resting on a button acts once.
-			if(ua.phase == UnityEngine.TouchPhase.Began){
-				if(((UnityEngine.GUIElement)((UnityEngine.GUITexture)(UnityEngine.GUITexture)this.undo.GetComponent(typeof(UnityEngine.GUITexture)))).HitTest(((UnityEngine.Vector3)ua.position)))
+			if(touch.phase == UnityEngine.TouchPhase.Began){
+				if(((UnityEngine.GUITexture)this.undo.GetComponent(typeof(UnityEngine.GUITexture))).HitTest(touch.position))
 				{
 					
 					// This reloads the current scene by its build index, which restarts the level.
 					UnityEngine.Application.LoadLevel(UnityEngine.Application.loadedLevel);
 					
 				}
-				if(((UnityEngine.GUIElement)((UnityEngine.GUITexture)(UnityEngine.GUITexture)this.exit.GetComponent(typeof(UnityEngine.GUITexture)))).HitTest(((UnityEngine.Vector3)ua.position)))
+				if(((UnityEngine.GUITexture)this.exit.GetComponent(typeof(UnityEngine.GUITexture))).HitTest(touch.position))
 				{
 					
 					// Build index 0 is the first scene in the build settings.

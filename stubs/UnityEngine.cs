@@ -84,17 +84,12 @@ namespace UnityEngine{
 	public class MonoBehaviour : UnityEngine.Component{
 	}
 	
-	public abstract class GUIElement : UnityEngine.Component{
-		
-		public abstract bool HitTest (UnityEngine.Vector3 screenPosition);
-	}
-	
-	public class GUITexture : UnityEngine.GUIElement{
+	public class GUITexture : UnityEngine.Component{
 		
 		public UnityEngine.Rect pixelInset;
 		
 		// True for a screen point inside the pixel inset.
-		public override bool HitTest (UnityEngine.Vector3 screenPosition){
+		public bool HitTest (UnityEngine.Vector3 screenPosition){
 			return screenPosition.x >= this.pixelInset.x && screenPosition.x < this.pixelInset.x + this.pixelInset.width
 				&& screenPosition.y >= this.pixelInset.y && screenPosition.y < this.pixelInset.y + this.pixelInset.height;
 		}
